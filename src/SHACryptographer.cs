@@ -1,0 +1,22 @@
+using System;
+using System.Security.Cryptography;
+using System.Text;
+
+namespace Common.DTO
+{
+    public class SHACryptographer
+    {
+
+        public static string Encode(string value)
+        {
+            var sha1Managed = SHA1.Create();
+            var asciiEncoding = new ASCIIEncoding();
+            var arrayOfValue = asciiEncoding.GetBytes(value ?? "");
+            var result = sha1Managed.ComputeHash(arrayOfValue);
+
+            var str = BitConverter.ToString(result);
+
+            return (str).ToLower().Replace("-", "");
+        }
+    }
+}
