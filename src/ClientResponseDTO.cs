@@ -1,7 +1,7 @@
 /*
  * Answers a client request as a data contract. It says whether to fetch a newer JavaScript file
- * and under which blob name and version, and carries the user and LEDTO objects, the Dummy byte
- * array and the CreditCardIsEnabled flag.
+ * and under which blob name and version, and carries the user's profile (a MyProfileDto) and
+ * LEDTO objects, the Dummy byte array and the CreditCardIsEnabled flag.
  */
 using System;
 using System.Runtime.Serialization;
@@ -19,7 +19,7 @@ namespace Common.DTO
         [DataMember]
         public string LatestJavascriptFileVersion { get; set; }
         [DataMember]
-        public UserDTO UserDTO { get; set; }
+        public MyProfileDto UserDTO { get; set; }
         [DataMember]
         public LikeExchangeProfileDto LEDTO { get; set; }
         [DataMember]

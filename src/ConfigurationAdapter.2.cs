@@ -1,16 +1,14 @@
 /*
- * Reads application settings and connection strings from the process configuration through static
- * read-only properties, so callers need no instance and no setup order. Most properties read their
- * key on every call, so a changed configuration file is seen at once. The four posting limits
- * instead parse their key on first read and cache the number in a static field for the life of the
- * process, with -1 meaning not yet loaded. Boolean switches treat a missing key as false, while a
- * present value that bool.Parse rejects throws FormatException.
+ * The second part of ConfigurationAdapter: the web addresses, payment, mail and application
+ * settings and the two connection strings, read from the process configuration on every call, so
+ * a changed configuration file is seen at once. The flags and the cached posting limits stand in
+ * ConfigurationAdapter.cs.
  */
 using System.Configuration;
 
 namespace Common.DTO
 {
-    public static class ConfigurationAdapter
+    public static partial class ConfigurationAdapter
     {
         public static string WebApiBaseUrl
         {
@@ -27,147 +25,6 @@ namespace Common.DTO
                 }
 
                 return res;
-            }
-        }
-
-        public static bool StageEnvironmentEnabled
-        {
-            get
-            {
-                string res = ConfigurationManager.AppSettings["StageEnvironmentEnabled"];
-                // The null test runs first, so bool.Parse never sees a missing key. bool.Parse
-                // accepts "true" or "false" in any letter case, and anything else throws
-                // FormatException.
-                return res != null && bool.Parse(res);
-            }
-        }
-
-        public static bool StopAutoSync
-        {
-            get
-            {
-                string res = ConfigurationManager.AppSettings["StopAutoSync"];
-                return res != null && bool.Parse(res);
-            }
-        }
-
-        public static bool AllowClickableImagePost
-        {
-            get
-            {
-                string res = ConfigurationManager.AppSettings["AllowClickableImagePost"];
-                return res != null && bool.Parse(res);
-            }
-        }
-
-        /// <summary>
-        /// -1 marks the cache as empty, so a configured value of -1 would be reread and reparsed on
-        /// every call.
-        /// </summary>
-        private static int sendPostFirstCheck = -1;
-        public static int SendPostFirstCheck
-        {
-            get
-            {
-                // On first read a missing key falls back to 40. A non-numeric value makes
-                // int.Parse throw before the field is assigned, so the next read tries again. Two
-                // threads reading at once both parse the same number and store the same value.
-                if(sendPostFirstCheck == -1)
-                {
-                    var value = ConfigurationManager.AppSettings["SendPostFirstCheck"];
-                    if(value != null)
-                    {
-                        sendPostFirstCheck = int.Parse(value);
-                    }else
-                    {
-                        sendPostFirstCheck = 40;
-                    }
-
-                }
-                return sendPostFirstCheck;
-            }
-        }
-        /// <summary>
-        /// Same caching scheme as above, with a default of 260.
-        /// </summary>
-        private static int sendPostTotal = -1;
-        public static int SendPostTotal
-        {
-            get
-            {
-                if (sendPostTotal == -1)
-                {
-                    var value = ConfigurationManager.AppSettings["SendPostTotal"];
-                    if (value != null)
-                    {
-                        sendPostTotal = int.Parse(value);
-                    }
-                    else
-                    {
-                        sendPostTotal = 260;
-                    }
-                }
-                return sendPostTotal;
-            }
-        }
-
-
-        /// <summary>
-        /// The field is named shareTotal but backs SharePostTotal, with a default of 120.
-        /// </summary>
-        private static int shareTotal = -1;
-        public static int SharePostTotal
-        {
-            get
-            {
-                if (shareTotal == -1)
-                {
-                    var value = ConfigurationManager.AppSettings["SharePostTotal"];
-                    if (value != null)
-                    {
-                        shareTotal = int.Parse(value);
-                    }
-                    else
-                    {
-                        shareTotal = 120;
-                    }
-                }
-                return shareTotal;
-            }
-        }
-
-
-        /// <summary>
-        /// Same caching scheme, with a default of 40.
-        /// </summary>
-        private static int sharePostFirstCheck = -1;
-        public static int SharePostFirstCheck
-        {
-            get
-            {
-                if (sharePostFirstCheck == -1)
-                {
-                    var value = ConfigurationManager.AppSettings["SharePostFirstCheck"];
-                    if (value != null)
-                    {
-                        sharePostFirstCheck = int.Parse(value);
-                    }
-                    else
-                    {
-                        sharePostFirstCheck = 40;
-                    }
-                }
-                return sharePostFirstCheck;
-            }
-        }
-
-
-        public static bool SkipMultiAccountCheck
-        {
-            get
-            {
-                string res = ConfigurationManager.AppSettings["SkipMultiAccountCheck"];
-                return res != null && bool.Parse(res);
             }
         }
 
@@ -205,13 +62,6 @@ namespace Common.DTO
                 // currency_code, Prod_url and merchantAccountId, so the key differs from the
                 // property name.
                 return ConfigurationManager.AppSettings["business"];
-            }
-        }
-        public static string CurrencyCode
-        {
-            get
-            {
-                return ConfigurationManager.AppSettings["currency_code"];
             }
         }
         public static string PayPalUrl
@@ -252,24 +102,6 @@ namespace Common.DTO
             get
             {
                 return ConfigurationManager.ConnectionStrings["StorageConnectionString"].ConnectionString;
-            }
-        }
-
-        /// <summary>
-        /// User name and password for the SendGrid mail service.
-        /// </summary>
-        public static string SendGridUserName
-        {
-            get
-            {
-                return ConfigurationManager.AppSettings["SendGridUserName"];
-            }
-        }
-        public static string SendGridPassword
-        {
-            get
-            {
-                return ConfigurationManager.AppSettings["SendGridPassword"];
             }
         }
 

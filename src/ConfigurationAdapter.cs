@@ -11,7 +11,7 @@ using System.Configuration;
 
 namespace Common.DTO
 {
-    public static class ConfigurationAdapter
+    public static partial class ConfigurationAdapter
     {
         /// <summary>
         /// Lets code switch the stage environment on at run time. StageEnvironmentEnabled ORs this

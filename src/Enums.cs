@@ -1,6 +1,7 @@
 /*
- * Declares five int-backed enums whose members carry explicit numbers, so each plan, order,
- * payment, package and time-unit kind keeps a fixed integer code even if members are reordered.
+ * Declares six int-backed enums whose members carry explicit numbers, so each plan, order,
+ * payment, package, time-unit and licence kind keeps a fixed integer code even if members are
+ * reordered.
  */
 namespace Common.DTO
 {
@@ -58,5 +59,14 @@ namespace Common.DTO
         D = 0,
         M = 1,
         Y = 2
+    }
+
+    public enum LicenseType
+    {
+        NotActivated = 0,
+        FreeTrial = 1,
+        Full = 2,
+        Cancelled = 3,
+        PaymentFailed = 4
     }
 }

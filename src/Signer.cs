@@ -34,7 +34,7 @@ namespace Common.DTO
             var provider = new RSACryptoServiceProvider();
             provider.FromXmlString(publicKey);
 
-            return provider.VerifyHash(mySha1, "SHA1", signature ?? new byte[2]);
+            return provider.VerifyHash(mySha1, CryptoConfig.MapNameToOID("SHA1"), signature ?? new byte[2]);
         }
 
         public static string ComputeHash(ClientRequestDTO clientRequestDto)
