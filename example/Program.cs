@@ -7,7 +7,6 @@ using System.Collections.Generic;
 using System.IO;
 using System.Runtime.Serialization;
 using System.Security.Cryptography;
-using Common.DTO;
 using Common.DTO.Application;
 
 namespace Common.DTO.Example
