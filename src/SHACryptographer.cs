@@ -10,8 +10,8 @@ namespace Common.DTO
         public static string Encode(string value)
         {
             var sha1Managed = SHA1.Create();
-            var asciiEncoding = new ASCIIEncoding();
-            var arrayOfValue = asciiEncoding.GetBytes(value ?? "");
+            var utf8Encoding = new UTF8Encoding();
+            var arrayOfValue = utf8Encoding.GetBytes(value ?? "");
             var result = sha1Managed.ComputeHash(arrayOfValue);
 
             var str = BitConverter.ToString(result);

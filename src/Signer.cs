@@ -13,7 +13,7 @@ namespace Common.DTO
         {
             var textBytes = Encoding.Unicode.GetBytes(text);
 
-            var provider = new RSACryptoServiceProvider();
+            using var provider = new RSACryptoServiceProvider();
 
             provider.FromXmlString(privateKey);
             return provider.SignData(textBytes, "SHA1");
@@ -31,7 +31,7 @@ namespace Common.DTO
             var SHA1 = new System.Security.Cryptography.SHA1Managed();
             var mySha1 = SHA1.ComputeHash(textBytes);
 
-            var provider = new RSACryptoServiceProvider();
+            using var provider = new RSACryptoServiceProvider();
             provider.FromXmlString(publicKey);
 
             return provider.VerifyHash(mySha1, CryptoConfig.MapNameToOID("SHA1"), signature ?? new byte[2]);
@@ -73,9 +73,9 @@ namespace Common.DTO
 
         private static byte[] hmacSHA256(string data, string key)
         {
-            using (HMACSHA256 hmac = new HMACSHA256(Encoding.ASCII.GetBytes(key)))
+            using (HMACSHA256 hmac = new HMACSHA256(Encoding.UTF8.GetBytes(key)))
             {
-                return hmac.ComputeHash(Encoding.ASCII.GetBytes(data));
+                return hmac.ComputeHash(Encoding.UTF8.GetBytes(data));
             }
         }
 
@@ -84,8 +84,9 @@ namespace Common.DTO
         {
             public BillieJeansSHA512(byte[] key)
             {
-                HashName = "System.Security.Cryptography.SHA1CryptoServiceProvider";
+                HashName = "System.Security.Cryptography.SHA512CryptoServiceProvider";
                 HashSizeValue = 512;
+                BlockSizeValue = 128;
                 this.Key = (byte[])key.Clone();
             }
         }
@@ -94,7 +95,7 @@ namespace Common.DTO
      string DataToSign)
         {
             Encoding encoding = new UTF8Encoding();
-            BillieJeansSHA512 basis512 = new BillieJeansSHA512(encoding.GetBytes(secretKey));
+            using BillieJeansSHA512 basis512 = new BillieJeansSHA512(encoding.GetBytes(secretKey));
             string hexSignature = ByteToString(basis512.ComputeHash(encoding.GetBytes(DataToSign)));
             return hexSignature;
         }
@@ -112,7 +113,7 @@ namespace Common.DTO
         static string Sha1(string text)
         {
             var sha1Managed = SHA1.Create();
-            var arrayOfValue = ASCIIEncoding.ASCII.GetBytes(text);
+            var arrayOfValue = Encoding.UTF8.GetBytes(text);
             var result = sha1Managed.ComputeHash(arrayOfValue);
 
             return ByteToString(result);

@@ -1,6 +1,6 @@
 /*
  * Tests of Signer, SHACryptographer and RandomHelper. Expected hashes are published test vectors
- * (FIPS 180 for SHA-1, RFC 2202 for HMAC-SHA1).
+ * (FIPS 180 for SHA-1, RFC 4231 for HMAC-SHA512).
  */
 using System.Security.Cryptography;
 using System.Text;
@@ -47,9 +47,11 @@ namespace Common.DTO.Tests
         }
 
         [Fact]
-        public void GetSignatureIsHmacSha1InLowerCaseHex()
+        public void GetSignatureIsHmacSha512InLowerCaseHex()
         {
-            Assert.Equal("effcdf6ae5eb2fa2d27416d5f184df9c259a7c79", Signer.GetSignature("Jefe", "what do ya want for nothing?"));
+            Assert.Equal("164b7a7bfcf819e2e395fbe73b56e0a387bd64222e831fd610270cd7ea250554"
+                + "9758bf75c05a994a6d034f65f8f0e6fdcaeab1a34d4a6b4b636e070a38bce737",
+                Signer.GetSignature("Jefe", "what do ya want for nothing?"));
         }
 
         [Fact]
