@@ -25,7 +25,7 @@ namespace Common.DTO
         /// </summary>
         private static int sendPostFirstCheck = -1;
         private static int sendPostTotal = -1;
-        private static int shareTotal = -1;
+        private static int sharePostTotal = -1;
         private static int sharePostFirstCheck = -1;
         /// <summary>
         /// Stays null until UseMultiDbSystem is first read. After that it holds the cached result,
@@ -184,18 +184,17 @@ namespace Common.DTO
         {
             get
             {
-                // The field shareTotal backs SharePostTotal; it defaults to 120 when the key is
-                // missing.
-                if (shareTotal == -1)
+                // Defaults to 120 when the key is missing, and is cached after the first read.
+                if (sharePostTotal == -1)
                 {
                     var value = ConfigurationManager.AppSettings["SharePostTotal"];
                     if (value != null)
-                        shareTotal = Int32.Parse(value);
+                        sharePostTotal = Int32.Parse(value);
                     else
-                        shareTotal = 120;
+                        sharePostTotal = 120;
 
                 }
-                return shareTotal;
+                return sharePostTotal;
             }
         }
 

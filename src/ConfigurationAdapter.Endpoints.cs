@@ -1,5 +1,5 @@
 /*
- * The second part of ConfigurationAdapter: the web addresses, payment, mail and application
+ * The endpoints part of ConfigurationAdapter: the web addresses, payment, mail and application
  * settings and the two connection strings, read from the process configuration on every call, so
  * a changed configuration file is seen at once. The flags and the cached posting limits stand in
  * ConfigurationAdapter.cs.
