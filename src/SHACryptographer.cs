@@ -16,7 +16,7 @@ namespace Common.DTO
 
             var str = BitConverter.ToString(result);
 
-            return (str).ToLower().Replace("-", "");
+            return str.ToLower().Replace("-", "");
         }
     }
 }

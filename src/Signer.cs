@@ -28,8 +28,8 @@ namespace Common.DTO
         {
             var textBytes = Encoding.Unicode.GetBytes(text);
 
-            var SHA1 = new System.Security.Cryptography.SHA1Managed();
-            var mySha1 = SHA1.ComputeHash(textBytes);
+            var sha1Managed = new SHA1Managed();
+            var mySha1 = sha1Managed.ComputeHash(textBytes);
 
             using var provider = new RSACryptoServiceProvider();
             provider.FromXmlString(publicKey);
@@ -80,24 +80,12 @@ namespace Common.DTO
         }
 
 
-        public class BillieJeansSHA512 : HMAC
-        {
-            public BillieJeansSHA512(byte[] key)
-            {
-                HashName = "System.Security.Cryptography.SHA512CryptoServiceProvider";
-                HashSizeValue = 512;
-                BlockSizeValue = 128;
-                this.Key = (byte[])key.Clone();
-            }
-        }
-
         public static string GetSignature(string secretKey,
      string DataToSign)
         {
             Encoding encoding = new UTF8Encoding();
-            using BillieJeansSHA512 basis512 = new BillieJeansSHA512(encoding.GetBytes(secretKey));
-            string hexSignature = ByteToString(basis512.ComputeHash(encoding.GetBytes(DataToSign)));
-            return hexSignature;
+            using HMACSHA512 hmacSha512 = new HMACSHA512(encoding.GetBytes(secretKey));
+            return ByteToString(hmacSha512.ComputeHash(encoding.GetBytes(DataToSign)));
         }
 
         private static string ByteToString(byte[] buff)
@@ -107,7 +95,7 @@ namespace Common.DTO
             {
                 sbinary += buff[i].ToString("x2"); // hex format
             }
-            return (sbinary);
+            return sbinary;
         }
 
         static string Sha1(string text)
