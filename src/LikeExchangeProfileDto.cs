@@ -62,7 +62,7 @@ namespace Common.DTO
 
         public string RenewalDate
         {
-            get { return ExpirationDate?.Date.ToString("MMMM dd, yyyy"); }
+            get { return ExpirationDate?.Date.ToString(FormatConstants.DateTimeFormat); }
         }
 
         public string ExpirationText
@@ -157,7 +157,7 @@ namespace Common.DTO
                     return 300;
                 }
 
-                if (ApplicationBehaviorProvider.Instance.IsJarvee && (int)this.SubscriptionType >= 70)
+                if (ApplicationBehaviorProvider.Instance.IsJarvee && this.SubscriptionType >= NewSubscriptionType.Large)
                 {
                     return 300;
                 }
@@ -193,7 +193,7 @@ namespace Common.DTO
                 {
                     return 10;
                 }
-                if (ApplicationBehaviorProvider.Instance.IsJarvee && (int)this.SubscriptionType >= 70)
+                if (ApplicationBehaviorProvider.Instance.IsJarvee && this.SubscriptionType >= NewSubscriptionType.Large)
                 {
                     return 10;
                 }
@@ -227,7 +227,7 @@ namespace Common.DTO
                     return "300 Likes per URL. 10 URLs per session.";
                 }
 
-                if (ApplicationBehaviorProvider.Instance.IsJarvee && (int)this.SubscriptionType >= 70)
+                if (ApplicationBehaviorProvider.Instance.IsJarvee && this.SubscriptionType >= NewSubscriptionType.Large)
                 {
                     return "300 Likes per URL. 10 URLs per session.";
                 }

@@ -74,7 +74,7 @@ namespace Common.DTO
 
         public string RenewalDate
         {
-            get { return ExpirationDate?.Date.ToString("MMMM dd, yyyy"); }
+            get { return ExpirationDate?.Date.ToString(FormatConstants.DateTimeFormat); }
         }
 
         [DataMember]
@@ -357,7 +357,7 @@ namespace Common.DTO
         {
             if (NewSubscriptionType == null)
             {
-                return (30) + " accounts";
+                return (int)DTO.NewSubscriptionType.Medium + " accounts";
             }
             return ((int)NewSubscriptionType) + " accounts";
         }
